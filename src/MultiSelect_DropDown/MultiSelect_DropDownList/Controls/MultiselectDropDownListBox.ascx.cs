@@ -648,6 +648,7 @@ namespace Controls
 
             StringBuilder sb = new StringBuilder();
             TextWriter tw = new StringWriter(sb);
+            tw.NewLine = "\r\n";
             HtmlTextWriter htmlWriter = new HtmlTextWriter(tw);
             base.Render(htmlWriter);
 
