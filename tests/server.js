@@ -30,12 +30,9 @@ async function start(page) {
     const server = spawn(path.join(repo, 'serve.sh'), [root],
         { env: { ...process.env, PORT: port }, stdio: ['ignore', 'ignore', 'inherit'] });
     const url = `http://127.0.0.1:${port}/`;
-    for (let tries = 0; ; tries++) {
-        try {
-            if ((await fetch(url + (page || ''))).ok) break;
-        } catch (error) {
-            if (tries > 300 || server.exitCode !== null) throw error;
-        }
+    const answers = () => fetch(url + (page || '')).then(response => response.ok, () => false);
+    for (let tries = 0; !(await answers()); tries++) {
+        if (tries > 300 || server.exitCode !== null) throw new Error(`the site did not answer at ${url}`);
         await new Promise(resolve => setTimeout(resolve, 500));
     }
     const browser = await chromium.launch({
