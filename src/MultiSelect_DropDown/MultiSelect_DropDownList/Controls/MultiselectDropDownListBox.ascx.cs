@@ -124,14 +124,12 @@ namespace Controls
         public void AddAttribute(string key, string values)
         {
 
-            string hasValue = MSDDLB_cblst.Attributes[key];
-            int index;
-            if (hasValue != null)
+            string currentValue = MSDDLB_cblst.Attributes[key];
+            if (currentValue != null)
             {
-                if ((hasValue.Trim() != String.Empty) && hasValue.IndexOf(values) <= 0)
+                if ((currentValue.Trim() != String.Empty) && currentValue.IndexOf(values) <= 0)
                 {
-                    index = hasValue.IndexOf(values);
-                    MSDDLB_cblst.Attributes.Add(key, hasValue + values);
+                    MSDDLB_cblst.Attributes.Add(key, currentValue + values);
                 }
             }
             else
